@@ -18,11 +18,13 @@ namespace SmartSignSpool {
         }
 
         /// <summary>
-        /// Refresh paints the caption first, because Firma blocks the UI thread until the signing
+        /// DoEvents lets the window's pending messages through, then Refresh paints the
+        /// caption first, because Firma blocks the UI thread until the signing
         /// program exits. Close then ends ShowDialog.
         /// </summary>
         private void FormInfo_Shown(object sender, EventArgs e) {
             // aggiorno la grafica...
+            Application.DoEvents();
             this.Refresh();
 
             // eseguo la firma digitale PAdES
