@@ -46,6 +46,7 @@ namespace SmartSignSpool {
             p.Start();
             // Waiting here is what makes the files get signed one at a time.
             p.WaitForExit();
+            p.Dispose();
         }
     }
 }
