@@ -39,7 +39,7 @@ namespace SmartSignSpool {
             if (File.Exists(_file + ".template"))
                 template = File.ReadAllText(_file + ".template").Replace("\r", "").Replace("\n", "").Trim();
 
-            System.Diagnostics.Process p = new System.Diagnostics.Process();
+            Process p = new Process();
             p.StartInfo.FileName = _feaExe;
             p.StartInfo.Arguments = string.Format("\"{0}\" \"{1}\" \"{2}\" \"{3}\" \"{4}\"", _file, template, 
                 _cmdLine.AvviaFirma, _cmdLine.Conferma, _cmdLine.SkipMessaggi);
